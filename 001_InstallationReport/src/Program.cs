@@ -37,7 +37,7 @@ namespace InstallationReport
                 }
             }
 
-            Rain.Report.InstallationReporter.Report60(action, guid);
+            Rain.Report.InstallationReporter.Report60(action, guid, gcid, key);
         }
     }
 }

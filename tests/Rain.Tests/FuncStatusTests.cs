@@ -43,9 +43,10 @@ namespace Rain.Tests
         }
 
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void PotIsFoundThroughEitherInstallPath(bool onlyForCurrentUser)
+        [InlineData(false, true)]
+        [InlineData(true, true)]
+        [InlineData(true, false)]
+        public void PotIsFoundThroughEitherInstallPath(bool onlyForCurrentUser, bool machinePathSet)
         {
             ClearCachedPaths();
             using (InstallFixture install = new InstallFixture())
@@ -53,7 +54,7 @@ namespace Rain.Tests
                 string machinePath = install.MakeFolder("machine");
                 string userPath = install.MakeFolder("user");
                 string pot = install.MakeFolder(onlyForCurrentUser ? "user" : "machine", "RainClassroom", "Pot");
-                install.SetMachine("InstallPath", machinePath);
+                install.SetMachine("InstallPath", machinePathSet ? machinePath : null);
                 install.SetUser("InstallPath", userPath);
 
                 string exe = Path.Combine(pot, "UIPaint.exe");

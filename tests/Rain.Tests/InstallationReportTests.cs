@@ -27,10 +27,10 @@ namespace Rain.Tests
         }
 
         [Theory]
-        [InlineData(new[] { "guid-1" }, "install", "guid-1")]
-        [InlineData(new[] { "gcid-1", "key-1" }, "use", "")]
-        [InlineData(new[] { "a", "b", "c" }, "install", "")]
-        public async Task MainReportsToTheLogServer(string[] args, string action, string guid)
+        [InlineData(new[] { "guid-1" }, "install", "guid-1", "")]
+        [InlineData(new[] { "gcid-1", "key-1" }, "use", "", "gcid-1 key-1")]
+        [InlineData(new[] { "a", "b", "c" }, "install", "", "")]
+        public async Task MainReportsToTheLogServer(string[] args, string action, string guid, string gcidAndKey)
         {
             string url = "http://127.0.0.1:" + FreePort() + "/";
             string saved = Config.LOG_URL;
@@ -50,6 +50,7 @@ namespace Rain.Tests
                     Assert.Equal("POST", context.Request.HttpMethod);
                     Assert.Equal(action, (string)report["action"]);
                     Assert.Equal(guid, (string)report["guid"]);
+                    Assert.Equal(gcidAndKey, ((string)report["gcid"] + " " + (string)report["key"]).Trim());
                     Assert.Equal(Config.PRODUCT_ID, (string)report["product"]);
                 }
                 finally

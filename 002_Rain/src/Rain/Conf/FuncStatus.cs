@@ -105,8 +105,9 @@ namespace Rain.Conf
 
                     try
                     {
-                        path = Path.Combine(
-                            RegistryHelpers.GetInstallPath(), "RainClassroom", "Pot");
+                        string installPath = RegistryHelpers.GetInstallPath();
+                        path = installPath == null ? null : Path.Combine(
+                            installPath, "RainClassroom", "Pot");
                         if (!Directory.Exists(path))
                         {
                             path = Path.Combine(
@@ -116,7 +117,7 @@ namespace Rain.Conf
                         }
 
                     }
-                    catch { }
+                    catch { path = null; }
 
                     if (!string.IsNullOrEmpty(path))
                     {

@@ -11,12 +11,14 @@ namespace Rain.Report
         /// POSTs the report to Config.LOG_URL and waits for the answer. Network errors reach the
         /// caller.
         /// </summary>
-        public static void Report60(string action, string guid)
+        public static void Report60(string action, string guid, string gcid, string key)
         {
             string body = JsonConvert.SerializeObject(new
             {
                 action = action,
                 guid = guid,
+                gcid = gcid,
+                key = key,
                 product = Config.PRODUCT_ID,
                 version = Config.PRODUCT_VERSION
             });

@@ -1,4 +1,3 @@
-using Rain.Definations;
 using RainUtils;
 
 namespace InstallationReport
@@ -15,7 +14,7 @@ namespace InstallationReport
         {
             // Runs before the report so the network call uses the configured security protocols.
             // No log handler is passed.
-            TlsHelper.InitSecurityProtocol((LogHandler)null);
+            TlsHelper.InitSecurityProtocol(null);
 
             string action = "install";
             string gcid = string.Empty;

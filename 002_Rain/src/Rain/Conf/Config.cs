@@ -335,9 +335,9 @@ namespace Rain.Conf
         /// When small is true the 18 variant is used, otherwise the 34 variant. Editions without
         /// their own logo, and unknown ids, fall back to the default logo.
         /// </summary>
-        internal static System.Drawing.Image productLogo(int pruductId, bool small)
+        internal static System.Drawing.Image productLogo(int productId, bool small)
         {
-            switch (pruductId)
+            switch (productId)
             {
                 case CLOUD:
                     return small ? RainData.Properties.Resources.cloudtest18
@@ -378,9 +378,9 @@ namespace Rain.Conf
         /// CLOUD and the GUANGCAI pair reuse their small square logo. YUDOU, ALICLOUD1, ALICLOUD2
         /// and unknown ids reach the final return.
         /// </summary>
-        internal static System.Drawing.Image productLogo_Round(int pruductId)
+        internal static System.Drawing.Image productLogo_Round(int productId)
         {
-            switch (pruductId)
+            switch (productId)
             {
                 case CLOUD:
                     return RainData.Properties.Resources.cloudtest18;

@@ -133,7 +133,7 @@ namespace Rain.Conf
             get
             {
                 // Inclusive on both ends: 0 and 17 count as specified, but 18 does not.
-                return ConfigHelper.CurDefaultConfigIndexValue >= 0 &&
+                return ConfigHelper.CurDefaultConfigIndexValue >= MIN_CONFIG_INDEX &&
                     ConfigHelper.CurDefaultConfigIndexValue <= MAX_CONFIG_INDEX;
             }
         }

@@ -9,7 +9,7 @@ using System.ComponentModel.DataAnnotations;
 namespace RainData
 {
     /// <summary>
-    /// URLPREFIX_ERROR is the shared start of the three error URLs above, so a prefix test against
+    /// URLPREFIX_ERROR is the shared start of the three error URLs below, so a prefix test against
     /// it matches each of them.
     /// </summary>
     public static class Definitions
